@@ -31,6 +31,7 @@ public class IikoSinkTests
     [InlineData(LogEventLevel.Information, "INFO")]
     [InlineData(LogEventLevel.Warning, "WARN")]
     [InlineData(LogEventLevel.Error, "ERROR")]
+    [InlineData(LogEventLevel.Fatal, "ERROR")]
     public void EmitsEachLevelToItsHostLogMethod(LogEventLevel level, string hostLevel)
     {
         var output = Emit(new CultureInfo("de-DE"), logger => logger.Write(level, "Sum {Sum}", 1.5));
@@ -40,6 +41,7 @@ public class IikoSinkTests
 
     [Theory]
     [InlineData(LogEventLevel.Error)]
+    [InlineData(LogEventLevel.Fatal)]
     public void KeepsTheExceptionOfAnError(LogEventLevel level)
     {
         var output = Emit(null, logger => logger.Write(level, new InvalidOperationException("Printer is offline"), "Failed"));

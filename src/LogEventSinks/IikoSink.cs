@@ -22,11 +22,11 @@ namespace Plugin.Extension.LogEventSinks
 
             // The exception branch must come before the plain error branch, or errors would lose
             // their exception in the host log.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(data, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(data);
             }
@@ -36,8 +36,7 @@ namespace Plugin.Extension.LogEventSinks
             }
             else
             {
-                // Verbose, Debug, Warning and Fatal all land here, so fatal events are logged only
-                // as warnings.
+                // Verbose, Debug and Warning land here.
                 PluginContext.Log.Warn(data);
             }
         }
