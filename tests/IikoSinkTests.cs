@@ -48,4 +48,19 @@ public class IikoSinkTests
 
         Assert.StartsWith("ERROR Failed System.InvalidOperationException: Printer is offline", output);
     }
+
+    [Fact]
+    public void RendersWithTheCurrentCultureWhenNoProviderIsGiven()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal("INFO Total 2,25" + Environment.NewLine, Emit(null, logger => logger.Information("Total {Sum}", 2.25)));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+    }
 }

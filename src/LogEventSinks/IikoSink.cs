@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Resto.Front.Api;
 using Serilog.Core;
 using Serilog.Events;
@@ -18,7 +19,7 @@ namespace Plugin.Extension.LogEventSinks
         {
             // Renders the template with its property values into one string, because the host log
             // takes plain text.
-            var data = logEvent.RenderMessage(this._formatProvider);
+            var data = logEvent.RenderMessage(this._formatProvider ?? CultureInfo.CurrentCulture);
 
             // The exception branch must come before the plain error branch, or errors would lose
             // their exception in the host log.
